@@ -5,6 +5,8 @@ using Soneta.Kalend;
 using Soneta.Types;
 using Soneta.Business.App;
 
+[assembly: ModuleType("KalendExt", typeof(dorbenor.kalendext.Model.KalendExtModule), 213)]
+
 namespace dorbenor.kalendext.Model
 {
     [System.CodeDom.Compiler.GeneratedCode("Soneta.CodeGenerators", "4")]

@@ -2,6 +2,8 @@ using Soneta.Business;
 using Soneta.Kalend;
 using dorbenor.kalendext.Model;
 
+[assembly: SessionListener(typeof(dorbenor.kalendext.Tools.SessionService))]
+
 namespace dorbenor.kalendext.Tools
 {
     public class SessionService : ISessionListener

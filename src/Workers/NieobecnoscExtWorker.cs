@@ -2,6 +2,8 @@ using Soneta.Business;
 using Soneta.Kalend;
 using dorbenor.kalendext.Model;
 
+[assembly: Worker(typeof(dorbenor.kalendext.Workers.NieobecnoscExtWorker), typeof(Nieobecnosc))]
+
 namespace dorbenor.kalendext.Workers
 {
     public class NieobecnoscExtWorker

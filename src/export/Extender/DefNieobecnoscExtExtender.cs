@@ -2,6 +2,8 @@ using Soneta.Business;
 using Soneta.Kalend;
 using dorbenor.kalendext.Model;
 
+[assembly: Worker(typeof(dorbenor.kalendext.Extender.DefNieobecnoscExtExtender), typeof(DefinicjaNieobecnosci))]
+
 namespace dorbenor.kalendext.Extender
 {
     public class DefNieobecnoscExtExtender

@@ -4,6 +4,8 @@ using Soneta.Types;
 using dorbenor.kalendext.Model;
 
 
+[assembly: Worker(typeof(dorbenor.timetracking.Extender.DzienPracyExExtender), typeof(DzienPracy))]
+
 namespace dorbenor.timetracking.Extender
 {
     public class DzienPracyExExtender

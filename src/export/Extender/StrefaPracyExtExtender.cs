@@ -4,6 +4,8 @@ using dorbenor.kalendext.Model;
 using dorbenor.kalendext.Tools;
 
 
+[assembly: Worker(typeof(dorbenor.kalendext.Extender.StrefaPracyExtExtender), typeof(StrefaPracy))]
+
 namespace dorbenor.kalendext.Extender
 {
     public class StrefaPracyExtExtender

@@ -3,6 +3,8 @@ using Soneta.Business;
 using Soneta.Business.App;
 using Soneta.Kalend;
 
+[assembly: DatabaseInitializer(typeof(dorbenor.kalendext.Model.DniPracyExt.Initializer213))]
+
 namespace dorbenor.kalendext.Model
 {
     public class DniPracyExt : KalendExtModule.DzienPracyExtTable

@@ -4,6 +4,8 @@ using Soneta.Kadry;
 using Soneta.Kalend;
 using Soneta.Types;
 
+[assembly: DatabaseInitializer(typeof(dorbenor.kalendext.Model.KalendarzeExt.InitializerKalendExt))]
+
 namespace dorbenor.kalendext.Model
 {
     public class KalendarzeExt : KalendExtModule.KalendarzExtTable

@@ -9,6 +9,8 @@ using System;
 
 
 
+[assembly: Worker(typeof(dorbenor.kalendext.Workers.CreateStrefaPracyExtWorker), typeof(StrefyPracy))]
+
 namespace dorbenor.kalendext.Workers
 {
     public class CreateStrefaPracyExtWorker
