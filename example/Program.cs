@@ -38,8 +38,9 @@ namespace dorbenor.kalendext.Example
             UtworzDane(login);
 
             var dodatek = typeof(KalendExtModule).Assembly;
+            login.Versions.TryGetValue("KalendExt", out int wersja);
             login.Load(dodatek);
-            Console.WriteLine($"== job 11: add-on loaded, database now at version {login.Versions["KalendExt"]}");
+            Console.WriteLine($"== job 11: add-on loaded into a database at version {wersja}, now at {login.Versions["KalendExt"]}");
             Wypisz(login, "after the upgrade");
 
             var rejestracje = dodatek.GetCustomAttributes<WorkerAttribute>().ToList();
@@ -81,7 +82,7 @@ namespace dorbenor.kalendext.Example
                 strefa.Features["OdGodziny"] = new Time(22, 0);
                 var dzien = new DzienPracy { Pracownik = strefa.Dzien.Pracownik, Data = new Date(2026, 12, 9) };
                 kalend.DniPracy.AddRow(dzien);
-                Console.WriteLine($"== job 5: new work day {dzien}, its ext row: {session.GetKalendExt().DniPracyExt.WgHost[dzien]?.Host}");
+                Console.WriteLine($"== job 5: new work day [{dzien}], its ext row: {Pola(session.GetKalendExt().DniPracyExt.WgHost[dzien])}");
                 var nowa = new StrefaPracy { Dzien = dzien, Definicja = Definicja(session, "PN"), Od = new Time(23, 0), Czas = new Time(8, 0) };
                 kalend.StrefyPracy.AddRow(nowa);
                 session.Save();
