@@ -51,7 +51,7 @@ namespace Soneta.Business.App
 
         public Session CreateSession(bool readOnly, bool config) => CreateSession(readOnly, config, null);
 
-        public Session CreateSession(bool readOnly, bool config, string name) => new Session(this, readOnly, name);
+        public Session CreateSession(bool readOnly, bool config, string name) => new Session(this);
 
         // Ładuje dodatek: inicjuje statyczne części modułu, aktualizuje bazę i rejestruje słuchaczy sesji.
         public void Load(Assembly addOn)

@@ -81,13 +81,9 @@ namespace Soneta.Business
 
     public class Session : ISessionable, IDisposable
     {
-        private readonly bool readOnly;
-
-        internal Session(Login login, bool readOnly, string name)
+        internal Session(Login login)
         {
             Login = login;
-            Name = name;
-            this.readOnly = readOnly;
             Modules = new SessionItems<ModuleInfo, Module>(info => info.Create(this));
             Tables = new SessionItems<TableInfo, Table>(info => Table.Create(this, info));
             Keys = new SessionItems<KeyInfo, Key>(info => info.Create(Tables[info.TableInfo]));
@@ -96,7 +92,6 @@ namespace Soneta.Business
         Session ISessionable.Session => this;
 
         public Login Login { get; }
-        public string Name { get; }
         public SessionItems<ModuleInfo, Module> Modules { get; }
         public SessionItems<TableInfo, Table> Tables { get; }
         public SessionItems<KeyInfo, Key> Keys { get; }
@@ -117,7 +112,6 @@ namespace Soneta.Business
 
         public void Save()
         {
-            if (readOnly) throw new InvalidOperationException($"Sesja '{Name}' jest tylko do odczytu.");
             foreach (var listener in Login.Listeners) listener.Saving(this);
             foreach (var verifier in Verifiers.Where(v => ((Row)v.Row).IsLive))
                 if (!verifier.Check()) throw verifier.Error();
