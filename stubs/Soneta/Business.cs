@@ -2,7 +2,8 @@
 // enova's code, which cannot be had here. Sessions, modules, tables, keys, rows, records, features,
 // verifiers, deletes with their cascades and saves to the in-memory database of a Login are real.
 // Plain on purpose: access rights allow everything, guided rows lock nothing, a transaction neither
-// locks nor rolls back, and keys are read when they are used.
+// locks nor rolls back (once committed it is finished and refuses further changes), and keys are read
+// when they are used.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -108,7 +109,16 @@ namespace Soneta.Business
             }
         }
 
-        public ITransaction Logout(bool editMode) => new Transaction();
+        private Transaction transaction;
+
+        public ITransaction Logout(bool editMode) => transaction = new Transaction(this, transaction);
+
+        // Zmiana w sesji, której transakcja została już zatwierdzona.
+        internal void CheckEdit()
+        {
+            if (transaction != null && transaction.Committed)
+                throw new InvalidOperationException("Transakcja została już zatwierdzona.");
+        }
 
         public void Save()
         {
@@ -124,9 +134,20 @@ namespace Soneta.Business
 
         private sealed class Transaction : ITransaction
         {
-            public void Commit() { }
+            private readonly Session session;
+            private readonly Transaction outer;
+
+            internal Transaction(Session session, Transaction outer)
+            {
+                this.session = session;
+                this.outer = outer;
+            }
+
+            internal bool Committed { get; private set; }
+
+            public void Commit() { Committed = true; }
             public void CommitUI() { }
-            public void Dispose() { }
+            public void Dispose() { session.transaction = outer; }
         }
     }
 
@@ -322,6 +343,7 @@ namespace Soneta.Business
 
         public void AddRow(Row row)
         {
+            Session.CheckEdit();
             row.Attach(this, Session.Login.NewId(), RowState.Added);
             row.Added();
         }
@@ -488,6 +510,7 @@ namespace Soneta.Business
 
         protected void GetEdit(bool load)
         {
+            Session?.CheckEdit();
             if (load) GetRecord();
             if (State == RowState.Unchanged)
             {

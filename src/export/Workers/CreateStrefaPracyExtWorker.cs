@@ -55,9 +55,9 @@ namespace dorbenor.kalendext.Workers
                                 pracyExt.NDOCzas = strefaPracyCurrent.Features.GetTime("NDOCzas");
                                 pracyExt.NDODni = strefaPracyCurrent.Features.GetInt("NDODni");
                                 pracyExt.Nocne = StrefaHelper.GetNocne(strefaPracyCurrent);
-                                trans.Commit();
                             };
                         }
+                        trans.Commit();
                     }
                     session.Save();
                 }
