@@ -19,11 +19,11 @@ namespace dorbenor.kalendext.Model
                     using (ITransaction t = session.Logout(true))
                     {
                         var modKalend = KalendModule.GetInstance(session);
-                        var timeTrackingModule = KalendExtModule.GetInstance(session);
+                        var kalendExtModule = KalendExtModule.GetInstance(session);
                         (from dzienPracy in modKalend.DniPracy.WgPracownik.ToList()
-                         where timeTrackingModule.DniPracyExt.WgHost[dzienPracy] == null
+                         where kalendExtModule.DniPracyExt.WgHost[dzienPracy] == null
                          select dzienPracy).ToList().ForEach(dzienPracy =>
-                                 timeTrackingModule.DniPracyExt.AddRow(new DzienPracyExt(dzienPracy)));
+                                 kalendExtModule.DniPracyExt.AddRow(new DzienPracyExt(dzienPracy)));
                         t.Commit();
 
                     }

@@ -22,14 +22,14 @@ namespace dorbenor.kalendext.Model
                         var condition = new FieldCondition.Equal("Typ", TypKalendarza.Kalendarz);
                         var kalendarze = KalendModule.GetInstance(session).Kalendarze.WgNazwy[condition];
 
-                        var kalendarzeExt = KalendExtModule.GetInstance(session);
+                        var kalendExtModule = KalendExtModule.GetInstance(session);
                         foreach (KalendarzBase kalendarz in kalendarze)
                         {
-                            KalendarzExt kalendarzExt = kalendarzeExt.KalendarzeExt.WgHost[kalendarz];
+                            KalendarzExt kalendarzExt = kalendExtModule.KalendarzeExt.WgHost[kalendarz];
                             if (kalendarzExt == null)
                             {
                                 kalendarzExt = new KalendarzExt(kalendarz);
-                                kalendarzeExt.KalendarzeExt.AddRow(kalendarzExt);
+                                kalendExtModule.KalendarzeExt.AddRow(kalendarzExt);
                                 t.CommitUI();
                             }
                         }
@@ -49,9 +49,9 @@ namespace dorbenor.kalendext.Model
         {
         }
 
-        public KalendarzExt(KalendarzBase strefaPracy) : base()
+        public KalendarzExt(KalendarzBase kalendarz) : base()
         {
-            Host = strefaPracy;
+            Host = kalendarz;
         }
         public bool KWKO
         {

@@ -12,7 +12,7 @@ namespace dorbenor.kalendext.Tools
         {
             var pracownik = strefa.Dzien.Pracownik;
             Date data = strefa.Dzien.Data;
-            FromTime Noc2()
+            FromTime NocPoPolnocy()
             {
                 var nocne = pracownik[data].Etat.Kalendarz.Nocne;
                 var result = new FromTime(nocne.Od, nocne.Limit);
@@ -27,21 +27,21 @@ namespace dorbenor.kalendext.Tools
                 var nocne = pracownik[data].Etat.Kalendarz.Nocne;
                 return new FromTime(nocne.Od, nocne.Limit);
             }
-            string[] array = new string[] { "PN", "NDO", "NP", "OWP", "PND", "PNDW", "BF", "PNCH" };
+            string[] kodyNocne = new string[] { "PN", "NDO", "NP", "OWP", "PND", "PNDW", "BF", "PNCH" };
 
-            var nocePrev = Time.Zero;
+            var godzinyNocne = Time.Zero;
             var noc = Noc();
-            var noc2 = Noc2();
+            var nocPoPolnocy = NocPoPolnocy();
 
             if (strefa.Definicja == null)
-                return nocePrev;
+                return godzinyNocne;
 
-            if (array.Contains(strefa.Definicja.Kod))
+            if (kodyNocne.Contains(strefa.Definicja.Kod))
             {
                 if (strefa.OkresPracy().IsIntersection(noc))
-                    nocePrev += strefa.OkresPracy().Intersection(noc).Time;
-                else if (strefa.OkresPracy().IsIntersection(noc2))
-                    nocePrev += strefa.OkresPracy().Intersection(noc2).Time;
+                    godzinyNocne += strefa.OkresPracy().Intersection(noc).Time;
+                else if (strefa.OkresPracy().IsIntersection(nocPoPolnocy))
+                    godzinyNocne += strefa.OkresPracy().Intersection(nocPoPolnocy).Time;
             }
 
             switch (strefa.Definicja.Kod)
@@ -50,12 +50,12 @@ namespace dorbenor.kalendext.Tools
                 case "ONG":
                     var czas = new FromTime(strefa.Features.GetTime("OdGodziny"), strefa.Czas);
                     if (czas.IsIntersection(noc))
-                        nocePrev -= czas.Intersection(noc).Time;
-                    else if (czas.IsIntersection(noc2))
-                        nocePrev -= czas.Intersection(noc2).Time;
+                        godzinyNocne -= czas.Intersection(noc).Time;
+                    else if (czas.IsIntersection(nocPoPolnocy))
+                        godzinyNocne -= czas.Intersection(nocPoPolnocy).Time;
                     break;
             }
-            return nocePrev;
+            return godzinyNocne;
         }
     }
 

@@ -38,7 +38,7 @@ namespace dorbenor.kalendext.Workers
                 {
                     using (ITransaction trans = session.Logout(true))
                     {
-                        KalendExtModule KalendExtModule = KalendExtModule.GetInstance(session);
+                        KalendExtModule kalendExtModule = KalendExtModule.GetInstance(session);
                         foreach (StrefaPracy strefaPracy in subList)
                         {
                             Trace.Write("Przetwarzana strefa: " + strefaPracy, "Progress");
@@ -46,15 +46,15 @@ namespace dorbenor.kalendext.Workers
                             Trace.Write((100 * i / listStrefaPracy.Count), "Progress");
                             i++;
 
-                            StrefaPracyExt pracyExt = KalendExtModule.StrefyPracyExt.WgHost[strefaPracyCurrent];
-                            if (pracyExt == null)
+                            StrefaPracyExt strefaPracyExt = kalendExtModule.StrefyPracyExt.WgHost[strefaPracyCurrent];
+                            if (strefaPracyExt == null)
                             {
-                                pracyExt = new StrefaPracyExt(strefaPracyCurrent);
-                                KalendExtModule.StrefyPracyExt.AddRow(pracyExt);
-                                pracyExt.OdGodziny = strefaPracyCurrent.Features.GetTime("OdGodziny");
-                                pracyExt.NDOCzas = strefaPracyCurrent.Features.GetTime("NDOCzas");
-                                pracyExt.NDODni = strefaPracyCurrent.Features.GetInt("NDODni");
-                                pracyExt.Nocne = StrefaHelper.GetNocne(strefaPracyCurrent);
+                                strefaPracyExt = new StrefaPracyExt(strefaPracyCurrent);
+                                kalendExtModule.StrefyPracyExt.AddRow(strefaPracyExt);
+                                strefaPracyExt.OdGodziny = strefaPracyCurrent.Features.GetTime("OdGodziny");
+                                strefaPracyExt.NDOCzas = strefaPracyCurrent.Features.GetTime("NDOCzas");
+                                strefaPracyExt.NDODni = strefaPracyCurrent.Features.GetInt("NDODni");
+                                strefaPracyExt.Nocne = StrefaHelper.GetNocne(strefaPracyCurrent);
                             };
                         }
                         trans.Commit();
