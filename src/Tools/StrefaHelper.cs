@@ -18,7 +18,7 @@ namespace dorbenor.kalendext.Tools
                 var result = new FromTime(nocne.Od, nocne.Limit);
                 if (result.Contain(Time.Midnight))
                 {
-                    result = new FromTime(new Time(0, 0), nocne.Limit - (Time.Midnight - nocne.Od));
+                    result = new FromTime(Time.Zero, nocne.Limit - (Time.Midnight - nocne.Od));
                 }
                 return result;
             }

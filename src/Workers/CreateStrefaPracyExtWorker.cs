@@ -29,7 +29,7 @@ namespace dorbenor.kalendext.Workers
 
             StrefaPracy[] arrayStrefaPracy = KalendModule.GetInstance(Session).StrefyPracy.CreateView().ToArray();
 
-            List<StrefaPracy> listStrefaPracy = arrayStrefaPracy.ToList().Count == 0 ? KalendModule.GetInstance(Session).StrefyPracy.WgDzien.ToList() : arrayStrefaPracy.ToList();
+            List<StrefaPracy> listStrefaPracy = arrayStrefaPracy.Length == 0 ? KalendModule.GetInstance(Session).StrefyPracy.WgDzien.ToList() : arrayStrefaPracy.ToList();
             IEnumerable<List<StrefaPracy>> smaller = SplitList(listStrefaPracy, 10000);
             int i = 0;
             foreach (var subList in smaller)
