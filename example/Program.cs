@@ -40,7 +40,7 @@ namespace dorbenor.kalendext.Example
             var dodatek = typeof(KalendExtModule).Assembly;
             login.Versions.TryGetValue("KalendExt", out int wersja);
             login.Load(dodatek);
-            Console.WriteLine($"== job 11: add-on loaded into a database at version {wersja}, now at {login.Versions["KalendExt"]}");
+            Console.WriteLine($"== add-on loaded into a database at version {wersja}, now at {login.Versions["KalendExt"]}");
             Wypisz(login, "after the upgrade");
 
             var rejestracje = dodatek.GetCustomAttributes<WorkerAttribute>().ToList();
@@ -50,12 +50,12 @@ namespace dorbenor.kalendext.Example
                 foreach (var akcja in rejestracja.Worker.GetMethods().Where(m => m.IsDefined(typeof(ActionAttribute))))
                     using (Session session = login.CreateSession())
                     {
-                        Console.WriteLine($"== job 3: action \"{akcja.GetCustomAttribute<ActionAttribute>().Name}\"");
+                        Console.WriteLine($"== action \"{akcja.GetCustomAttribute<ActionAttribute>().Name}\"");
                         akcja.Invoke(Utworz(rejestracja.Worker, null, session), null);
                     }
             Trace.Listeners.Remove(trace);
 
-            Console.WriteLine("== jobs 1, 2, 6-10: the add-on's forms, as the host opens them for each row");
+            Console.WriteLine("== the add-on's forms, as the host opens them for each row");
             foreach (var rejestracja in rejestracje.Where(r => typeof(Row).IsAssignableFrom(r.Host)))
                 using (Session session = login.CreateSession())
                 {
@@ -82,11 +82,11 @@ namespace dorbenor.kalendext.Example
                 strefa.Features["OdGodziny"] = new Time(22, 0);
                 var dzien = new DzienPracy { Pracownik = strefa.Dzien.Pracownik, Data = new Date(2026, 12, 9) };
                 kalend.DniPracy.AddRow(dzien);
-                Console.WriteLine($"== job 5: new work day [{dzien}], its ext row: {Pola(session.GetKalendExt().DniPracyExt.WgHost[dzien])}");
+                Console.WriteLine($"== new work day [{dzien}], its ext row: {Pola(session.GetKalendExt().DniPracyExt.WgHost[dzien])}");
                 var nowa = new StrefaPracy { Dzien = dzien, Definicja = Definicja(session, "PN"), Od = new Time(23, 0), Czas = new Time(8, 0) };
                 kalend.StrefyPracy.AddRow(nowa);
                 session.Save();
-                Console.WriteLine($"== job 4: saved a changed zone [{strefa}] and a new zone [{nowa}]");
+                Console.WriteLine($"== saved a changed zone [{strefa}] and a new zone [{nowa}]");
                 Console.WriteLine($"  {Pola(session.GetKalendExt().StrefyPracyExt.WgHost[strefa])}");
                 Console.WriteLine($"  {Pola(session.GetKalendExt().StrefyPracyExt.WgHost[nowa])}");
             }
@@ -100,7 +100,7 @@ namespace dorbenor.kalendext.Example
                 }
                 catch (RowException e)
                 {
-                    Console.WriteLine($"== job 12: deleting a calendar's ext row alone is refused: {e.Message}");
+                    Console.WriteLine($"== deleting a calendar's ext row alone is refused: {e.Message}");
                 }
                 var nieobecnosc = (Nieobecnosc)session.GetKalend().Nieobecnosci.Cast<Row>().First();
                 nieobecnosc.Delete();
@@ -108,7 +108,7 @@ namespace dorbenor.kalendext.Example
                 Console.WriteLine($"  deleted the absence [{nieobecnosc}]; its ext row left: {ext.NieobecnosciExt.WgHost[nieobecnosc] != null}");
             }
 
-            Wypisz(login, "job 13: what the add-on's tables hold, read in a new session");
+            Wypisz(login, "what the add-on's tables hold, read in a new session");
         }
 
         // Dane gospodarza: pracownik z kalendarzem z porą nocną, dni pracy ze strefami, nieobecności.
